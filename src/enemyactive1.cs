@@ -240,8 +240,7 @@ public class enemyactive1 : MonoBehaviour
 		if (box.gameObject.tag == "cube3")
 		{
 
-			// This spawns the enemy5 prefab, not enemy3_4, at point 3_4.
-			enemyIns3_4 = Instantiate (enemy5, GameObject.Find("Enemy_Origin_pt3_4").transform.position, Quaternion.identity) as GameObject;
+			enemyIns3_4 = Instantiate (enemy3_4, GameObject.Find("Enemy_Origin_pt3_4").transform.position, Quaternion.identity) as GameObject;
 
 
 			enemyIns9 = Instantiate (enemy9, GameObject.Find("Enemy_Origin_pt9").transform.position, Quaternion.identity) as GameObject;
