@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
 
@@ -89,6 +90,11 @@ public static class Level {
 			return false;
 		Engine.Frame(frame);
 		return true;
+	}
+
+	/// <summary>The levels saved as cleared: those of level1cleared … level4cleared that are "true".</summary>
+	public static string[] Cleared () {
+		return new[] { 1, 2, 3, 4 }.Where(n => PlayerPrefs.GetString("level" + n + "cleared") == "true").Select(n => "level" + n).ToArray();
 	}
 
 	/// <summary>The player walks into a trigger zone with that tag.</summary>

@@ -45,7 +45,7 @@ public static class Program {
 	}
 
 	static string State (int clicks) {
-		string cleared = string.Join(",", new[] { 1, 2, 3, 4 }.Where(n => PlayerPrefs.GetString("level" + n + "cleared") == "true").Select(n => "level" + n));
+		string cleared = string.Join(",", Level.Cleared());
 		string screen = string.Join(",", GUI.drawn.Select(t => t.name));
 		return "build " + Application.loadedLevel
 			+ " | enemies " + GameObject.FindGameObjectsWithTag("Enemy2").Length

@@ -28,10 +28,6 @@ public class LevelTests {
 		Assert.Equal(GameObject.Find("Enemy_Origin_pt" + point).transform.position, GameObject.Find(prefab + "(Clone)").transform.position);
 	}
 
-	static string[] Cleared () {
-		return new[] { 1, 2, 3, 4 }.Where(n => PlayerPrefs.GetString("level" + n + "cleared") == "true").Select(n => "level" + n).ToArray();
-	}
-
 	[Fact]
 	public void TriggerZonesSpawnTheirGroupsAndSwitchTrainAndLight () {
 		Play(2);
@@ -93,13 +89,13 @@ public class LevelTests {
 		Play(2);
 		Level.Shoot();
 		Level.Wait(4);
-		Assert.Empty(Cleared());
+		Assert.Empty(Level.Cleared());
 		Assert.Equal(1, Time.timeScale);
 
 		Level.Enter("cube");
 		Level.Shoot();
 		Level.Wait(2);
-		Assert.Equal(new[] { "level1" }, Cleared());
+		Assert.Equal(new[] { "level1" }, Level.Cleared());
 		Assert.Equal(1, Time.timeScale);
 		Assert.Empty(GUI.drawn);
 		Level.Wait(1);
@@ -112,7 +108,7 @@ public class LevelTests {
 		Play(0);
 		ClearLevel();
 		Assert.Equal(new[] { Level.tracker.levelComplete }, GUI.drawn);
-		Assert.Empty(Cleared());
+		Assert.Empty(Level.Cleared());
 	}
 
 	[Fact]
