@@ -26,7 +26,7 @@ public class fade : MonoBehaviour {
 		i = 1;
 		fadeDir = -1; 
 		Color color = tex.color;
-		color.a = 128;
+		color.a = 0.5f;
 		tex.color = color;
 	}
 	

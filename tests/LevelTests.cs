@@ -157,6 +157,6 @@ public class LevelTests {
 		Assert.Equal(0.955f, Level.overlay.tex2.color.a, 3);
 
 		Level.overlay.fadeIn();
-		Assert.Equal(128, Level.overlay.tex.color.a);
+		Assert.Equal(0.5f, Level.overlay.tex.color.a);
 	}
 }
